@@ -423,8 +423,10 @@ namespace DMS.NoteBook
         private void frm_NoteBook_SizeChanged(object sender, EventArgs e)
         {
             // This runs on every resize, including the two size assignments made by
-            // settingFormSize during Load.
-            saveFormSize(this);//窗口大小变化保存窗口大小
+            // settingFormSize during Load. A resize before the window exists, such as the scaling of
+            // the designer size to the screen's font, is not saved, so it cannot replace the stored size.
+            if (this.IsHandleCreated)
+                saveFormSize(this);//窗口大小变化保存窗口大小
         }
 
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -17,12 +17,18 @@ namespace Crownwood.DotNetMagic.Controls
 
         public new event LabelEditEventHandler AfterLabelEdit;
 
+        public new Node SelectedNode
+        {
+            get { return (Node)base.SelectedNode; }
+            set { base.SelectedNode = value; }
+        }
+
         protected override void OnMouseDown(MouseEventArgs e)
         {
             // Any button selects the node under the mouse before Click and the context menu run.
             TreeNode node = GetNodeAt(e.Location);
             if (node != null)
-                SelectedNode = node;
+                base.SelectedNode = node;
             base.OnMouseDown(e);
         }
 
@@ -54,6 +60,13 @@ namespace Crownwood.DotNetMagic.Controls
 
         public Image Image { get; set; }
         public Image SelectedImage { get; set; }
+
+        public new void BeginEdit()
+        {
+            // TreeView ends its label edit after AfterLabelEdit returns, so an edit asked for in
+            // that handler starts once the current one has ended.
+            TreeView.BeginInvoke(new MethodInvoker(base.BeginEdit));
+        }
 
         public void Select()
         {
