@@ -24,14 +24,19 @@ namespace DMS.Tests
 
         public static DMSHost.MainForm Host()
         {
+            Reset();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Close();
+            return new DMSHost.MainForm();
+        }
+
+        public static void Reset()
+        {
             using (NpgsqlConnection conn = new NpgsqlConnection(Cnn.ConnectionString))
             {
                 conn.Open();
                 new NpgsqlCommand("TRUNCATE dms_foldertree, dms_notelist, dms_note RESTART IDENTITY", conn).ExecuteNonQuery();
             }
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                f.Close();
-            return new DMSHost.MainForm();
         }
 
         /// <summary>
