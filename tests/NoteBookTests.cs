@@ -79,6 +79,8 @@ namespace DMS.Tests
             TreeNode root = Tree(form).Nodes[0];
             Click(form, root.Nodes[1]);
             Menu(form, "mnuNBRename");
+            Assert.Empty(Ui.EditLabel(Tree(form), "生活"));
+            Menu(form, "mnuNBRename");
             Ui.EditLabel(Tree(form), "家");
             Assert.Equal(new[] { "便签本删除成功" }, Ui.Messages(() => Menu(form, "mnuNBDel")));
             Click(form, root.Nodes[0]);

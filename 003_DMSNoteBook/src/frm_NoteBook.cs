@@ -311,6 +311,9 @@ namespace DMS.NoteBook
                      return;
                  }
              }
+             // Without a label the edit ended with no change, so there is nothing to store.
+             if (e.Label == null)
+                 return;
             
             try
             {
