@@ -11,7 +11,7 @@ namespace DMS.Entity
     }
 
     /// <summary>
-    /// 目录树的一行:FolderType 0 目录,1 便签本
+    /// 目录树的一行:目录或便签本
     /// </summary>
     public class DMS_FolderTree
     {

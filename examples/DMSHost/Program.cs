@@ -24,9 +24,8 @@ namespace DMSHost
             ToolStripStatusLabel desc = new ToolStripStatusLabel();
             status.Items.Add(desc);
             FormInterface[] plugIns = { new DMS.FolderManage.InterfaceEnter(), new DMS.Note.InterfaceEnter(), new DMS.NoteBook.InterfaceEnter() };
-            foreach (FormInterface plugIn in plugIns)
+            foreach (FormInterface p in plugIns)
             {
-                FormInterface p = plugIn;
                 p.ObjUser = user;
                 p.CurrentUserInfo = new CurrentInfo { CurrentUser = user };
                 p.CnnInfo = cnnInfo;
