@@ -86,7 +86,7 @@ namespace DMS.Tests
             Click(form, root.Nodes[0]);
             Assert.Equal(new[] { "该便签本有便签明细,请删除便签明细后,再删除" }, Ui.Messages(() => Menu(form, "mnuNBDel")));
             Assert.Equal(new[] { "工作" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
-            Assert.Equal(1, DmsOpts.SelectNoteBook(Ui.Cnn).Count);
+            Assert.Single(DmsOpts.SelectNoteBook(Ui.Cnn));
             Assert.Contains(Ui.Log(), l => l.EndsWith("重命名便签本成功,便签本名称:家"));
             Assert.Contains(Ui.Log(), l => l.EndsWith("删除便签本成功"));
         }
