@@ -66,6 +66,10 @@ namespace DMS.Tests
             Assert.Empty(Ui.EditLabel(Tree(form), "旅行"));
             Assert.Equal(new[] { "生活", "旅行" }, DmsOpts.SelectNoteBook(Ui.Cnn).Cast<DMS.Entity.DMS_FolderTree>().Select(f => f.FolderName));
             Assert.Contains(Ui.Log(), l => l.EndsWith("重命名便签本成功,便签本名称:旅行"));
+            Tree(form).SelectedNode = null;
+            Menu(form, "mnuNBAdd");
+            Assert.Equal(3, Tree(form).Nodes[0].Nodes.Count);
+            Assert.Contains(Ui.Log(), l => l.EndsWith("新增新便签本成功:新便签本2"));
         }
 
         [Fact]
@@ -80,6 +84,7 @@ namespace DMS.Tests
             Click(form, root.Nodes[1]);
             Menu(form, "mnuNBRename");
             Assert.Empty(Ui.EditLabel(Tree(form), "生活"));
+            Assert.False(Tree(form).LabelEdit);
             Menu(form, "mnuNBRename");
             Ui.EditLabel(Tree(form), "家");
             Assert.Equal(new[] { "便签本删除成功" }, Ui.Messages(() => Menu(form, "mnuNBDel")));

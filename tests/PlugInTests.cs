@@ -55,6 +55,9 @@ namespace DMS.Tests
             tree.SelectedNode = (Node)root.Nodes[1];
             menu("mnuFolderRename");
             Ui.EditLabel(tree, "照片");
+            menu("mnuFolderRename");
+            Assert.Empty(Ui.EditLabel(tree, "照片"));
+            Assert.False(tree.LabelEdit);
             form.Close();
             Ui.Pump();
             root = Ui.Get<TreeControl>(Ui.Open<FrmFolderManage>(host, "目录管理"), "treeControl1").Nodes[0];

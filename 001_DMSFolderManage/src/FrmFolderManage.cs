@@ -83,7 +83,10 @@ namespace DMS.FolderManage
         private void treeControl1_AfterLabelEdit(TreeControl tc, LabelEditEventArgs e)
         {
             if (e.Label == null)
+            {
+                treeControl1.LabelEdit = false;
                 return;
+            }
             if (e.Label.Trim() == "")
             {
                 MessageBox.Show("请输入目录名称", "提示信息");

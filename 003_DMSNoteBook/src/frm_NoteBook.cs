@@ -266,11 +266,11 @@ namespace DMS.NoteBook
                         Node subNode = new Node(name);
                         subNode.Tag = ret;
                         subNode.Tooltip = name;
-                        // With the root selected the new node becomes its child; with a notebook
-                        // selected it is added beside that notebook, under the same parent.
-                        if ((int)treeControl1.SelectedNode.Tag == 0)
+                        // With the root or no node selected the new node becomes a child of the root;
+                        // with a notebook selected it is added beside that notebook, under the same parent.
+                        if (treeControl1.SelectedNode == null || (int)treeControl1.SelectedNode.Tag == 0)
                         {
-                            treeControl1.SelectedNode.Nodes.Add(subNode);
+                            treeControl1.Nodes[0].Nodes.Add(subNode);
                         }
                         else
                         {
@@ -313,7 +313,10 @@ namespace DMS.NoteBook
              }
              // Without a label the edit ended with no change, so there is nothing to store.
              if (e.Label == null)
+             {
+                 treeControl1.LabelEdit = false;
                  return;
+             }
             
             try
             {
@@ -336,7 +339,7 @@ namespace DMS.NoteBook
                         return;
                 }
                 // Label editing stays on after each failure so the restarted edit can run; it is
-                // turned off only after a successful rename.
+                // turned off only after a successful rename or an edit with no change.
                 treeControl1.LabelEdit = false;
             }
             catch(Exception err)
