@@ -100,7 +100,7 @@ namespace DMS.NoteBook
                      this.dataGridView1.Columns["attachmentname"].Width = 110;
                      if (parentID == 0)
                      {
-                         this.dataGridView1.Columns["NoteBookName"].Visible = false;
+                         this.dataGridView1.Columns["NoteBookName"].Visible = true;
                      }
                      else
                      {
@@ -397,6 +397,7 @@ namespace DMS.NoteBook
                 keyLocal = Registry.LocalMachine.CreateSubKey(rootPath);//创建或打开指定结点
                 keyLocal.SetValue("FormSize_Width", frmName.Size.Width);//将窗口的长度写入注册表
                 keyLocal.SetValue("FormSize_Height", frmName.Size.Height);//将窗口的高度写入注册表
+                keyLocal.Close();
             }
             catch { }
         }
@@ -420,6 +421,7 @@ namespace DMS.NoteBook
                 // with no key the designer size stays. Convert.ToInt16 throws OverflowException
                 // for a stored value above 32767, and nothing in this method catches it.
                 int height = Convert.ToInt16(keyLocal.GetValue("FormSize_Height", "561"));          //从注册表获取窗口的高度
+                keyLocal.Close();
                 frmName.Width = width;
                 frmName.Height = height;
             }
@@ -462,9 +464,8 @@ namespace DMS.NoteBook
                 FolderBrowserDialog fileDialog = new FolderBrowserDialog();
                 if (fileDialog.ShowDialog() == DialogResult.OK)
                  {
-                     // The note title becomes the file name. Characters that are not allowed in a
-                     // path make this throw, and the empty catch then ends the export with no
-                     // message.
+                     // The note title becomes the file name. A title that is no valid file name makes
+                     // this or the writer below throw, and the catch then shows the message.
                      exportPath = Path.Combine(fileDialog.SelectedPath, this.dataGridView1.CurrentRow.Cells["Notetitle"].Value.ToString() + ".txt");
                      // An existing file is never overwritten, so the writer opened with append
                      // true still starts a new file here.
@@ -484,7 +485,10 @@ namespace DMS.NoteBook
                      MessageBox.Show("标签导出成功", "提示");
                  }
             }
-            catch{}
+            catch(Exception err)
+            {
+                MessageBox.Show(err.Message);
+            }
         }
     }
 }
