@@ -31,8 +31,8 @@ namespace DMS.NoteBook
             // The images must be loaded before the tree is built, since nodes look up
             // "DMS_SystemView_Tree_Function" by key and the ImageList returns null for a key it
             // does not hold.
-            Hashtable tls_deltall = SourcesWarehouse.GetPictureSourcesSet("DMS_");
-            foreach (DictionaryEntry item in tls_deltall)
+            Hashtable pictures = SourcesWarehouse.GetPictureSourcesSet("DMS_");
+            foreach (DictionaryEntry item in pictures)
             {
                 imglst.Images.Add(item.Key.ToString(), (Image)item.Value);
             }
@@ -320,7 +320,7 @@ namespace DMS.NoteBook
             
             try
             {
-                switch (DmsOpts.dms_RenameNoteBook(cnnInfo, (int)tc.SelectedNode.Tag,e.Label.ToString(), "", 1))
+                switch (DmsOpts.dms_RenameNoteBook(cnnInfo, (int)tc.SelectedNode.Tag,e.Label, "", 1))
                 {
                      case -1:
                         MessageBox.Show("重命名便签本失败", "提示");
@@ -331,7 +331,7 @@ namespace DMS.NoteBook
                         treeControl1.SelectedNode.BeginEdit();
                         return;
                     case 1:
-                        WriteLog.Write(CurrentUserInfo.CurrentUser.UserName.ToString(), "重命名便签本", "文件管理", "重命名便签本成功,便签本名称:" + e.Label.ToString(), MessageLevel.Info);
+                        WriteLog.Write(CurrentUserInfo.CurrentUser.UserName.ToString(), "重命名便签本", "文件管理", "重命名便签本成功,便签本名称:" + e.Label, MessageLevel.Info);
                         break;
                     default:
                         MessageBox.Show("重命名便签本失败", "提示");
